@@ -663,4 +663,208 @@ namespace MelsaZo
 			global::System.GC.SuppressFinalize(this);
 		}
 	}
+	
+	/// <summary>
+	/// Coclass interface: same Guid as IAviAudioFormat2 and no members of its own; CoClass makes
+	/// new AviAudioFormat2() create AviAudioFormat2Class.
+	/// </summary>
+	[global::System.Runtime.InteropServices.ComImportAttribute()]
+	[global::System.Runtime.InteropServices.GuidAttribute("EDF2300C-D965-4474-B038-F76B1A0BF131")]
+	[global::System.Runtime.InteropServices.CoClassAttribute(typeof(global::MelsaZo.AviAudioFormat2Class))]
+	public interface AviAudioFormat2 : global::MelsaZo.IAviAudioFormat2
+	{
+	}
+	
+	[global::System.Runtime.InteropServices.ComImportAttribute()]
+	[global::System.Runtime.InteropServices.GuidAttribute("70C50304-8A4C-489B-A141-BEE2D9A9B4E3")]
+	[global::System.Runtime.InteropServices.CoClassAttribute(typeof(global::MelsaZo.AviVideoFormat2Class))]
+	public interface AviVideoFormat2 : global::MelsaZo.IAviVideoFormat2
+	{
+	}
+	
+	[global::System.Runtime.InteropServices.ComImportAttribute()]
+	[global::System.Runtime.InteropServices.GuidAttribute("84311D17-F56A-4E0A-B850-DF705D43F8CB")]
+	[global::System.Runtime.InteropServices.CoClassAttribute(typeof(global::MelsaZo.AviProfileSet2Class))]
+	public interface AviProfileSet2 : global::MelsaZo.IAviProfileSet2
+	{
+	}
+	
+	/// <summary>
+	/// Dual interface (4160) of a conversion profile; it declares no members.
+	/// </summary>
+	[global::System.Runtime.InteropServices.ComImportAttribute()]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+	[global::System.Runtime.InteropServices.GuidAttribute("C2CF5FA0-1ED2-42F9-812D-58F0A2C660A1")]
+	public interface IAviProfile2
+	{
+	}
+	
+	[global::System.Runtime.InteropServices.ComImportAttribute()]
+	[global::System.Runtime.InteropServices.GuidAttribute("C2CF5FA0-1ED2-42F9-812D-58F0A2C660A1")]
+	[global::System.Runtime.InteropServices.CoClassAttribute(typeof(global::MelsaZo.AviProfile2Class))]
+	public interface AviProfile2 : global::MelsaZo.IAviProfile2
+	{
+	}
+	
+	/// <summary>
+	/// Creatable coclass whose Guid is the CLSID used by new AviProfile2Class().
+	/// </summary>
+	[global::System.Runtime.InteropServices.GuidAttribute("9FF6DCBD-F910-4F8A-9C10-CCC996D131C2")]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+	[global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
+	[global::System.Runtime.InteropServices.ComImportAttribute()]
+	public class AviProfile2Class : global::MelsaZo.IAviProfile2, global::MelsaZo.AviProfile2
+	{
+	}
+	
+	/// <summary>
+	/// Values are MPEG audio layer III bit rates in bits per second, not kbit/s.
+	/// </summary>
+	public enum Mp3BitrateConstants
+	{
+		
+		BR_8_KBPS = 8000,
+		
+		BR_16_KBPS = 16000,
+		
+		BR_24_KBPS = 24000,
+		
+		BR_32_KBPS = 32000,
+		
+		BR_40_KBPS = 40000,
+		
+		BR_48_KBPS = 48000,
+		
+		BR_56_KBPS = 56000,
+		
+		BR_64_KBPS = 64000,
+		
+		BR_80_KBPS = 80000,
+		
+		BR_96_KBPS = 96000,
+		
+		BR_112_KBPS = 112000,
+		
+		BR_128_KBPS = 128000,
+		
+		BR_144_KBPS = 144000,
+		
+		BR_160_KBPS = 160000,
+		
+		BR_192_KBPS = 192000,
+		
+		BR_224_KBPS = 224000,
+		
+		BR_256_KBPS = 256000,
+		
+		BR_320_KBPS = 320000,
+	}
+	
+	/// <summary>
+	/// The converter's outgoing dispinterface (4096 is FDispatchable); sinks receive its calls.
+	/// </summary>
+	[global::System.Runtime.InteropServices.ComImportAttribute()]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4096)))]
+	[global::System.Runtime.InteropServices.GuidAttribute("647249CC-C08B-4D29-B4D2-A1D34479D74D")]
+	public interface IVideoConverterEvents2
+	{
+		
+		[global::System.Runtime.InteropServices.DispIdAttribute(1)]
+		[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void OnProgress([global::System.Runtime.InteropServices.InAttribute()] double dProgress);
+		
+		[global::System.Runtime.InteropServices.DispIdAttribute(2)]
+		[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void OnStop();
+		
+		[global::System.Runtime.InteropServices.DispIdAttribute(3)]
+		[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void OnStart();
+	}
+	
+	public delegate void IVideoConverterEvents2_OnProgressEventHandler(double dProgress);
+	
+	public delegate void IVideoConverterEvents2_OnStopEventHandler();
+	
+	public delegate void IVideoConverterEvents2_OnStartEventHandler();
+	
+	/// <summary>
+	/// The events of IVideoConverterEvents2; the attribute names the provider that implements them.
+	/// </summary>
+	[global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(global::MelsaZo.IVideoConverterEvents2), typeof(global::MelsaZo.IVideoConverterEvents2_EventProvider))]
+	public interface IVideoConverterEvents2_Event
+	{
+		
+		event global::MelsaZo.IVideoConverterEvents2_OnProgressEventHandler OnProgress;
+		
+		event global::MelsaZo.IVideoConverterEvents2_OnStopEventHandler OnStop;
+		
+		event global::MelsaZo.IVideoConverterEvents2_OnStartEventHandler OnStart;
+	}
+	
+	internal sealed partial class IVideoConverterEvents2_EventProvider
+	{
+		
+		event global::MelsaZo.IVideoConverterEvents2_OnProgressEventHandler global::MelsaZo.IVideoConverterEvents2_Event.OnProgress
+		{
+			add
+			{
+				this.add_OnProgress(value);
+			}
+			remove
+			{
+				this.remove_OnProgress(value);
+			}
+		}
+		
+		event global::MelsaZo.IVideoConverterEvents2_OnStopEventHandler global::MelsaZo.IVideoConverterEvents2_Event.OnStop
+		{
+			add
+			{
+				this.add_OnStop(value);
+			}
+			remove
+			{
+				this.remove_OnStop(value);
+			}
+		}
+		
+		event global::MelsaZo.IVideoConverterEvents2_OnStartEventHandler global::MelsaZo.IVideoConverterEvents2_Event.OnStart
+		{
+			add
+			{
+				this.add_OnStart(value);
+			}
+			remove
+			{
+				this.remove_OnStart(value);
+			}
+		}
+		
+		/// <summary>
+		/// Unadvises every sink by its cookie, then drops the connection point and the list as the
+		/// last remove does, so the next add reconnects through Init.
+		/// </summary>
+		public void Finalize()
+		{
+			global::System.Threading.Monitor.Enter(this);
+			try
+			{
+				if ((this.m_ConnectionPoint != null))
+				{
+					foreach (global::MelsaZo.IVideoConverterEvents2_SinkHelper tmp in this.m_aEventSinkHelpers)
+					{
+						this.m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+					}
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				global::System.Threading.Monitor.Exit(this);
+			}
+		}
+	}
 }
