@@ -489,6 +489,12 @@ namespace MelsaZo
 			global::System.Threading.Monitor.Enter(this);
 			try
 			{
+				// Before the first add and after the last remove there is no list, and so no
+				// sink to remove.
+				if ((this.m_aEventSinkHelpers == null))
+				{
+					return;
+				}
 				int tmp_size = this.m_aEventSinkHelpers.Count;
 				int tmp_index = 0;
 				for (
@@ -555,6 +561,10 @@ namespace MelsaZo
 			global::System.Threading.Monitor.Enter(this);
 			try
 			{
+				if ((this.m_aEventSinkHelpers == null))
+				{
+					return;
+				}
 				int tmp_size = this.m_aEventSinkHelpers.Count;
 				int tmp_index = 0;
 				for (
@@ -614,6 +624,10 @@ namespace MelsaZo
 			global::System.Threading.Monitor.Enter(this);
 			try
 			{
+				if ((this.m_aEventSinkHelpers == null))
+				{
+					return;
+				}
 				int tmp_size = this.m_aEventSinkHelpers.Count;
 				int tmp_index = 0;
 				for (

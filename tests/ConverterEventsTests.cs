@@ -50,7 +50,7 @@ public class ConverterEventsTests
 	}
 
 	[Fact]
-	public void AfterTheLastRemoveTheNextAddConnectsAfresh()
+	public void AfterTheLastRemoveARemoveIsIgnoredAndTheNextAddConnectsAfresh()
 	{
 		IVideoConverterEvents2_Event events = converter.Events();
 		events.OnStart += Started;
@@ -58,6 +58,10 @@ public class ConverterEventsTests
 		events.OnStop -= Stopped;
 		events.OnStart -= Started;
 		Assert.Equal(0, converter.ConnectedSinks);
+
+		events.OnProgress -= Progressed;
+		events.OnStop -= Stopped;
+		events.OnStart -= Started;
 
 		events.OnProgress += Progressed;
 		converter.Convert(2);
