@@ -426,7 +426,7 @@ namespace MelsaZo
 		private void Init()
 		{
 			global::System.Runtime.InteropServices.UCOMIConnectionPoint tmp = default(global::System.Runtime.InteropServices.UCOMIConnectionPoint);
-			global::System.Guid tmp_hack;
+			global::System.Guid tmp_iid;
 			byte[] tmp_buffer = new byte[16];
 			tmp_buffer[0] = 204;
 			tmp_buffer[1] = 73;
@@ -444,11 +444,11 @@ namespace MelsaZo
 			tmp_buffer[13] = 121;
 			tmp_buffer[14] = 215;
 			tmp_buffer[15] = 77;
-			tmp_hack = new System.Guid(tmp_buffer);
+			tmp_iid = new System.Guid(tmp_buffer);
 			// The 16 bytes above form the ID of the outgoing event interface; Guid(byte[]) needs
 			// exactly 16 of them. If FindConnectionPoint fails, the exception comes before
 			// m_ConnectionPoint is set, so it stays null and the next add runs Init again.
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_hack, out tmp);
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_iid, out tmp);
 			this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.UCOMIConnectionPoint)(tmp));
 			this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
 		}
