@@ -377,11 +377,11 @@ namespace MelsaZo
 		/// </summary>
 		public int m_dwCookie;
 
-		public void OnProgress(double a)
+		public void OnProgress(double dProgress)
 		{
 			if ((this.m_OnProgressDelegate != null))
 			{
-				this.m_OnProgressDelegate(a);
+				this.m_OnProgressDelegate(dProgress);
 			}
 		}
 		
@@ -453,7 +453,7 @@ namespace MelsaZo
 			this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
 		}
 		
-		public void add_OnProgress(global::MelsaZo.IVideoConverterEvents2_OnProgressEventHandler a)
+		public void add_OnProgress(global::MelsaZo.IVideoConverterEvents2_OnProgressEventHandler handler)
 		{
 			// Every add and remove holds this provider's own monitor, so the list and the
 			// connection point change only under that lock.
@@ -475,7 +475,7 @@ namespace MelsaZo
 				// that reaches this sink finds null and is dropped.
 				this.m_ConnectionPoint.Advise(tmp, out tmp_dwCookie);
 				tmp.m_dwCookie = tmp_dwCookie;
-				tmp.m_OnProgressDelegate = a;
+				tmp.m_OnProgressDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tmp);
 			}
 			finally
@@ -484,7 +484,7 @@ namespace MelsaZo
 			}
 		}
 		
-		public void remove_OnProgress(global::MelsaZo.IVideoConverterEvents2_OnProgressEventHandler a)
+		public void remove_OnProgress(global::MelsaZo.IVideoConverterEvents2_OnProgressEventHandler handler)
 		{
 			global::System.Threading.Monitor.Enter(this);
 			try
@@ -508,7 +508,7 @@ namespace MelsaZo
 						// Delegate.Equals compares target and method, so a new delegate made from
 						// the same method on the same object removes one added earlier. A handler
 						// that was never added matches nothing and leaves the state as it was.
-						if (tmp_mcdelegate.Equals(a))
+						if (tmp_mcdelegate.Equals(handler))
 						{
 							// Removing before Unadvise is fine because the loop breaks right
 							// after, so the shifted indices are never read. Only the first
@@ -534,7 +534,7 @@ namespace MelsaZo
 			}
 		}
 		
-		public void add_OnStop(global::MelsaZo.IVideoConverterEvents2_OnStopEventHandler a)
+		public void add_OnStop(global::MelsaZo.IVideoConverterEvents2_OnStopEventHandler handler)
 		{
 			global::System.Threading.Monitor.Enter(this);
 			try
@@ -547,7 +547,7 @@ namespace MelsaZo
 				int tmp_dwCookie = default(int);
 				this.m_ConnectionPoint.Advise(tmp, out tmp_dwCookie);
 				tmp.m_dwCookie = tmp_dwCookie;
-				tmp.m_OnStopDelegate = a;
+				tmp.m_OnStopDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tmp);
 			}
 			finally
@@ -556,7 +556,7 @@ namespace MelsaZo
 			}
 		}
 		
-		public void remove_OnStop(global::MelsaZo.IVideoConverterEvents2_OnStopEventHandler a)
+		public void remove_OnStop(global::MelsaZo.IVideoConverterEvents2_OnStopEventHandler handler)
 		{
 			global::System.Threading.Monitor.Enter(this);
 			try
@@ -575,7 +575,7 @@ namespace MelsaZo
 					if ((tmp.m_OnStopDelegate != null))
 					{
 						global::System.Delegate tmp_mcdelegate = ((global::System.Delegate)(tmp.m_OnStopDelegate));
-						if (tmp_mcdelegate.Equals(a))
+						if (tmp_mcdelegate.Equals(handler))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(tmp_index);
 							this.m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
@@ -597,7 +597,7 @@ namespace MelsaZo
 			}
 		}
 		
-		public void add_OnStart(global::MelsaZo.IVideoConverterEvents2_OnStartEventHandler a)
+		public void add_OnStart(global::MelsaZo.IVideoConverterEvents2_OnStartEventHandler handler)
 		{
 			global::System.Threading.Monitor.Enter(this);
 			try
@@ -610,7 +610,7 @@ namespace MelsaZo
 				int tmp_dwCookie = default(int);
 				this.m_ConnectionPoint.Advise(tmp, out tmp_dwCookie);
 				tmp.m_dwCookie = tmp_dwCookie;
-				tmp.m_OnStartDelegate = a;
+				tmp.m_OnStartDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tmp);
 			}
 			finally
@@ -619,7 +619,7 @@ namespace MelsaZo
 			}
 		}
 		
-		public void remove_OnStart(global::MelsaZo.IVideoConverterEvents2_OnStartEventHandler a)
+		public void remove_OnStart(global::MelsaZo.IVideoConverterEvents2_OnStartEventHandler handler)
 		{
 			global::System.Threading.Monitor.Enter(this);
 			try
@@ -638,7 +638,7 @@ namespace MelsaZo
 					if ((tmp.m_OnStartDelegate != null))
 					{
 						global::System.Delegate tmp_mcdelegate = ((global::System.Delegate)(tmp.m_OnStartDelegate));
-						if (tmp_mcdelegate.Equals(a))
+						if (tmp_mcdelegate.Equals(handler))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(tmp_index);
 							this.m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
@@ -664,9 +664,9 @@ namespace MelsaZo
 		/// The cast throws InvalidCastException when the object has no connection point container.
 		/// Nothing is connected here; that waits for the first add.
 		/// </summary>
-		public IVideoConverterEvents2_EventProvider(object a)
+		public IVideoConverterEvents2_EventProvider(object eventSource)
 		{
-			this.m_ConnectionPointContainer = ((global::System.Runtime.InteropServices.UCOMIConnectionPointContainer)(a));
+			this.m_ConnectionPointContainer = ((global::System.Runtime.InteropServices.UCOMIConnectionPointContainer)(eventSource));
 		}
 		
 		public void Dispose()
