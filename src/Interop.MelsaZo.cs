@@ -425,7 +425,7 @@ namespace MelsaZo
 		
 		private void Init()
 		{
-			global::System.Runtime.InteropServices.UCOMIConnectionPoint tmp = default(global::System.Runtime.InteropServices.UCOMIConnectionPoint);
+			global::System.Runtime.InteropServices.UCOMIConnectionPoint tmp;
 			global::System.Guid tmp_iid;
 			byte[] tmp_buffer = new byte[16];
 			tmp_buffer[0] = 204;
@@ -449,7 +449,7 @@ namespace MelsaZo
 			// exactly 16 of them. If FindConnectionPoint fails, the exception comes before
 			// m_ConnectionPoint is set, so it stays null and the next add runs Init again.
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_iid, out tmp);
-			this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.UCOMIConnectionPoint)(tmp));
+			this.m_ConnectionPoint = tmp;
 			this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
 		}
 		
@@ -469,12 +469,10 @@ namespace MelsaZo
 				// Each handler gets its own sink and its own Advise connection, so three handlers
 				// mean three cookies and three connections to the converter.
 				global::MelsaZo.IVideoConverterEvents2_SinkHelper tmp = new global::MelsaZo.IVideoConverterEvents2_SinkHelper();
-				int tmp_dwCookie = default(int);
 				// Advise runs before the sink is stored, so if it throws, neither a cookie nor a
-				// list entry is left behind. Until the delegate is set two lines down, a callback
+				// list entry is left behind. Until the delegate is set on the next line, a callback
 				// that reaches this sink finds null and is dropped.
-				this.m_ConnectionPoint.Advise(tmp, out tmp_dwCookie);
-				tmp.m_dwCookie = tmp_dwCookie;
+				this.m_ConnectionPoint.Advise(tmp, out tmp.m_dwCookie);
 				tmp.m_OnProgressDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tmp);
 			}
@@ -504,11 +502,10 @@ namespace MelsaZo
 					global::MelsaZo.IVideoConverterEvents2_SinkHelper tmp = ((global::MelsaZo.IVideoConverterEvents2_SinkHelper)(this.m_aEventSinkHelpers[tmp_index]));
 					if ((tmp.m_OnProgressDelegate != null))
 					{
-						global::System.Delegate tmp_mcdelegate = ((global::System.Delegate)(tmp.m_OnProgressDelegate));
 						// Delegate.Equals compares target and method, so a new delegate made from
 						// the same method on the same object removes one added earlier. A handler
 						// that was never added matches nothing and leaves the state as it was.
-						if (tmp_mcdelegate.Equals(handler))
+						if (tmp.m_OnProgressDelegate.Equals(handler))
 						{
 							// Removing before Unadvise is fine because the loop breaks right
 							// after, so the shifted indices are never read. Only the first
@@ -544,9 +541,7 @@ namespace MelsaZo
 					this.Init();
 				}
 				global::MelsaZo.IVideoConverterEvents2_SinkHelper tmp = new global::MelsaZo.IVideoConverterEvents2_SinkHelper();
-				int tmp_dwCookie = default(int);
-				this.m_ConnectionPoint.Advise(tmp, out tmp_dwCookie);
-				tmp.m_dwCookie = tmp_dwCookie;
+				this.m_ConnectionPoint.Advise(tmp, out tmp.m_dwCookie);
 				tmp.m_OnStopDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tmp);
 			}
@@ -574,8 +569,7 @@ namespace MelsaZo
 					global::MelsaZo.IVideoConverterEvents2_SinkHelper tmp = ((global::MelsaZo.IVideoConverterEvents2_SinkHelper)(this.m_aEventSinkHelpers[tmp_index]));
 					if ((tmp.m_OnStopDelegate != null))
 					{
-						global::System.Delegate tmp_mcdelegate = ((global::System.Delegate)(tmp.m_OnStopDelegate));
-						if (tmp_mcdelegate.Equals(handler))
+						if (tmp.m_OnStopDelegate.Equals(handler))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(tmp_index);
 							this.m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
@@ -607,9 +601,7 @@ namespace MelsaZo
 					this.Init();
 				}
 				global::MelsaZo.IVideoConverterEvents2_SinkHelper tmp = new global::MelsaZo.IVideoConverterEvents2_SinkHelper();
-				int tmp_dwCookie = default(int);
-				this.m_ConnectionPoint.Advise(tmp, out tmp_dwCookie);
-				tmp.m_dwCookie = tmp_dwCookie;
+				this.m_ConnectionPoint.Advise(tmp, out tmp.m_dwCookie);
 				tmp.m_OnStartDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tmp);
 			}
@@ -637,8 +629,7 @@ namespace MelsaZo
 					global::MelsaZo.IVideoConverterEvents2_SinkHelper tmp = ((global::MelsaZo.IVideoConverterEvents2_SinkHelper)(this.m_aEventSinkHelpers[tmp_index]));
 					if ((tmp.m_OnStartDelegate != null))
 					{
-						global::System.Delegate tmp_mcdelegate = ((global::System.Delegate)(tmp.m_OnStartDelegate));
-						if (tmp_mcdelegate.Equals(handler))
+						if (tmp.m_OnStartDelegate.Equals(handler))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(tmp_index);
 							this.m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
