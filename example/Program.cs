@@ -2,7 +2,8 @@ using System;
 using MelsaZo;
 using MelsaZo.Stubs;
 
-// Runs the library's four jobs; under Mono the server is the stand-in in stubs/.
+// Chooses a video and an audio format, saves a profile set and follows a conversion; under Mono
+// the server is the stand-in in stubs/.
 static class Program
 {
 	static void Main(string[] args)

@@ -6,7 +6,7 @@ using MelsaZo;
 using MelsaZo.Stubs;
 using Xunit;
 
-// Job 4: the event provider and its sinks, on the converter stand-in (stubs/VideoConverter.cs).
+// The event provider and its sinks, on the converter stand-in (stubs/VideoConverter.cs).
 public class ConverterEventsTests
 {
 	readonly VideoConverter converter = new VideoConverter();

@@ -4,8 +4,9 @@ using System.Runtime.InteropServices;
 using MelsaZo;
 using Xunit;
 
-// Jobs 1-3: each call goes through COM activation and the vtable to the server stand-in
-// (stubs/libole32.so), which writes the calls it received to the file named by MELSAZO_LOG.
+// Each call to the audio format, video format and profile set objects goes through COM activation
+// and the vtable to the server stand-in (stubs/libole32.so), which writes the calls it received to
+// the file named by MELSAZO_LOG.
 public class FormatTests : IDisposable
 {
 	readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
